@@ -103,18 +103,21 @@ namespace DomainSearch
             // 
             this.复制ToolStripMenuItem.Name = "复制ToolStripMenuItem";
             this.复制ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.复制ToolStripMenuItem.Text = "复制";
             this.复制ToolStripMenuItem.Click += new System.EventHandler(this.复制ToolStripMenuItem_Click);
             // 
             // 添加ToolStripMenuItem
             // 
             this.添加ToolStripMenuItem.Name = "添加ToolStripMenuItem";
             this.添加ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.添加ToolStripMenuItem.Text = "添加";
             this.添加ToolStripMenuItem.Click += new System.EventHandler(this.添加ToolStripMenuItem_Click);
             // 
             // 删除ToolStripMenuItem
             // 
             this.删除ToolStripMenuItem.Name = "删除ToolStripMenuItem";
             this.删除ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.删除ToolStripMenuItem.Text = "删除";
             this.删除ToolStripMenuItem.Click += new System.EventHandler(this.删除ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem1
@@ -126,12 +129,14 @@ namespace DomainSearch
             // 
             this.调试查询域名ToolStripMenuItem.Name = "调试查询域名ToolStripMenuItem";
             this.调试查询域名ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.调试查询域名ToolStripMenuItem.Text = "调试查询域名";
             this.调试查询域名ToolStripMenuItem.Click += new System.EventHandler(this.调试查询域名ToolStripMenuItem_Click);
             // 
             // 重新查询所有异常域名ToolStripMenuItem
             // 
             this.重新查询所有异常域名ToolStripMenuItem.Name = "重新查询所有异常域名ToolStripMenuItem";
             this.重新查询所有异常域名ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.重新查询所有异常域名ToolStripMenuItem.Text = "重新查询所有异常域名";
             this.重新查询所有异常域名ToolStripMenuItem.Click += new System.EventHandler(this.重新查询所有异常域名ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem3
@@ -143,24 +148,28 @@ namespace DomainSearch
             // 
             this.过滤已注册的ToolStripMenuItem.Name = "过滤已注册的ToolStripMenuItem";
             this.过滤已注册的ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.过滤已注册的ToolStripMenuItem.Text = "过滤已注册的";
             this.过滤已注册的ToolStripMenuItem.Click += new System.EventHandler(this.过滤已注册的ToolStripMenuItem_Click);
             // 
             // 过滤未注册的ToolStripMenuItem
             // 
             this.过滤未注册的ToolStripMenuItem.Name = "过滤未注册的ToolStripMenuItem";
             this.过滤未注册的ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.过滤未注册的ToolStripMenuItem.Text = "过滤未注册的";
             this.过滤未注册的ToolStripMenuItem.Click += new System.EventHandler(this.过滤未注册的ToolStripMenuItem_Click);
             // 
             // 过滤重复的域名ToolStripMenuItem
             // 
             this.过滤重复的域名ToolStripMenuItem.Name = "过滤重复的域名ToolStripMenuItem";
             this.过滤重复的域名ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.过滤重复的域名ToolStripMenuItem.Text = "过滤重复的域名";
             this.过滤重复的域名ToolStripMenuItem.Click += new System.EventHandler(this.过滤重复的域名ToolStripMenuItem_Click);
             // 
             // 清除ToolStripMenuItem
             // 
             this.清除ToolStripMenuItem.Name = "清除ToolStripMenuItem";
             this.清除ToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.清除ToolStripMenuItem.Text = "清除";
             this.清除ToolStripMenuItem.Click += new System.EventHandler(this.清除ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem2
@@ -172,12 +181,14 @@ namespace DomainSearch
             // 
             this.导出为TxtToolStripMenuItem.Name = "导出为TxtToolStripMenuItem";
             this.导出为TxtToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.导出为TxtToolStripMenuItem.Text = "导出为Txt";
             this.导出为TxtToolStripMenuItem.Click += new System.EventHandler(this.导出为TxtToolStripMenuItem_Click);
             // 
             // 导出为xlsToolStripMenuItem
             // 
             this.导出为xlsToolStripMenuItem.Name = "导出为xlsToolStripMenuItem";
             this.导出为xlsToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.导出为xlsToolStripMenuItem.Text = "导出为xls";
             this.导出为xlsToolStripMenuItem.Click += new System.EventHandler(this.导出为xlsToolStripMenuItem_Click);
             // 
             // gridView1
@@ -200,66 +211,88 @@ namespace DomainSearch
             // 
             // gridColumn1
             // 
+            this.gridColumn1.Caption = "域名";
+            this.gridColumn1.FieldName = "Domain";
             this.gridColumn1.Name = "gridColumn1";
             this.gridColumn1.Visible = true;
             this.gridColumn1.VisibleIndex = 0;
             // 
             // gridColumn2
             // 
+            this.gridColumn2.Caption = "是否注册";
+            this.gridColumn2.FieldName = "IsRegister";
             this.gridColumn2.Name = "gridColumn2";
             this.gridColumn2.Visible = true;
             this.gridColumn2.VisibleIndex = 1;
             // 
             // gridColumn3
             // 
+            this.gridColumn3.Caption = "注册人";
+            this.gridColumn3.FieldName = "Register";
             this.gridColumn3.Name = "gridColumn3";
             this.gridColumn3.Visible = true;
             this.gridColumn3.VisibleIndex = 2;
             // 
             // gridColumn4
             // 
+            this.gridColumn4.Caption = "联系人";
+            this.gridColumn4.FieldName = "Contact";
             this.gridColumn4.Name = "gridColumn4";
             this.gridColumn4.Visible = true;
             this.gridColumn4.VisibleIndex = 3;
             // 
             // gridColumn5
             // 
+            this.gridColumn5.Caption = "注册公司";
+            this.gridColumn5.FieldName = "RegisterCompany";
             this.gridColumn5.Name = "gridColumn5";
             this.gridColumn5.Visible = true;
             this.gridColumn5.VisibleIndex = 4;
             // 
             // gridColumn6
             // 
+            this.gridColumn6.Caption = "邮箱";
+            this.gridColumn6.FieldName = "Email";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 5;
             // 
             // gridColumn7
             // 
+            this.gridColumn7.Caption = "电话";
+            this.gridColumn7.FieldName = "Phone";
             this.gridColumn7.Name = "gridColumn7";
             this.gridColumn7.Visible = true;
             this.gridColumn7.VisibleIndex = 6;
             // 
             // gridColumn11
             // 
+            this.gridColumn11.Caption = "注册日期";
+            this.gridColumn11.FieldName = "RegisterDate";
             this.gridColumn11.Name = "gridColumn11";
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 7;
             // 
             // gridColumn8
             // 
+            this.gridColumn8.Caption = "到期日期";
+            this.gridColumn8.FieldName = "ExpireDate";
             this.gridColumn8.Name = "gridColumn8";
             this.gridColumn8.Visible = true;
             this.gridColumn8.VisibleIndex = 8;
             // 
             // gridColumn9
             // 
+            this.gridColumn9.Caption = "DNS";
+            this.gridColumn9.FieldName = "Dns";
             this.gridColumn9.Name = "gridColumn9";
             this.gridColumn9.Visible = true;
             this.gridColumn9.VisibleIndex = 9;
             // 
             // gridColumn10
             // 
+            this.gridColumn10.Caption = "状态";
+            this.gridColumn10.FieldName = "State";
             this.gridColumn10.Name = "gridColumn10";
             this.gridColumn10.Visible = true;
             this.gridColumn10.VisibleIndex = 10;
@@ -281,6 +314,7 @@ namespace DomainSearch
             this.groupControl2.Name = "groupControl2";
             this.groupControl2.Size = new System.Drawing.Size(914, 74);
             this.groupControl2.TabIndex = 15;
+            this.groupControl2.Text = "查询设置";
             // 
             // btnStop
             // 
@@ -288,6 +322,7 @@ namespace DomainSearch
             this.btnStop.Name = "btnStop";
             this.btnStop.Size = new System.Drawing.Size(85, 30);
             this.btnStop.TabIndex = 17;
+            this.btnStop.Text = "停止";
             this.btnStop.Click += new System.EventHandler(this.btnStop_Click);
             // 
             // btnSearch
@@ -296,6 +331,7 @@ namespace DomainSearch
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(85, 30);
             this.btnSearch.TabIndex = 16;
+            this.btnSearch.Text = "查询";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // labelControl5
@@ -304,6 +340,7 @@ namespace DomainSearch
             this.labelControl5.Name = "labelControl5";
             this.labelControl5.Size = new System.Drawing.Size(12, 14);
             this.labelControl5.TabIndex = 6;
+            this.labelControl5.Text = "秒";
             // 
             // txtTime
             // 
@@ -318,6 +355,7 @@ namespace DomainSearch
             this.labelControl4.Name = "labelControl4";
             this.labelControl4.Size = new System.Drawing.Size(48, 14);
             this.labelControl4.TabIndex = 4;
+            this.labelControl4.Text = "间隔：";
             // 
             // txtRetryCount
             // 
@@ -332,6 +370,7 @@ namespace DomainSearch
             this.labelControl3.Name = "labelControl3";
             this.labelControl3.Size = new System.Drawing.Size(96, 14);
             this.labelControl3.TabIndex = 2;
+            this.labelControl3.Text = "重试次数：";
             // 
             // txtThreadCount
             // 
@@ -346,6 +385,7 @@ namespace DomainSearch
             this.labelControl2.Name = "labelControl2";
             this.labelControl2.Size = new System.Drawing.Size(60, 14);
             this.labelControl2.TabIndex = 0;
+            this.labelControl2.Text = "线程数：";
             // 
             // labelControl1
             // 
@@ -354,6 +394,7 @@ namespace DomainSearch
             this.labelControl1.Name = "labelControl1";
             this.labelControl1.Size = new System.Drawing.Size(434, 14);
             this.labelControl1.TabIndex = 16;
+            this.labelControl1.Text = "提示：在表格中点击右键，可添加、查询、过滤和导出域名";
             // 
             // FrmQueryResult
             // 
@@ -364,6 +405,7 @@ namespace DomainSearch
             this.Controls.Add(this.groupControl2);
             this.Controls.Add(this.gridControl1);
             this.Name = "FrmQueryResult";
+            this.Text = "域名查询";
             ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();

@@ -45,6 +45,7 @@ namespace DomainSearch
         void FrmQueryResult_Load(object sender, EventArgs e)
         {
             initcontrol();
+            Clear();
         }
         
         /// <summary>
