@@ -279,7 +279,9 @@ namespace DomainSearch
         }
 
         /// <summary>
-        /// Turns a raw WHOIS reply into a DomainClass. The phrase tests run in order and the first
+        /// Turns a raw WHOIS reply into a DomainClass. A reply of 100 bytes or less, which LookUp
+        /// does not accept (its exception text among them), marks the domain 异常. Otherwise the
+        /// phrase tests run in order and the first
         /// match decides IsRegister. Only "You are not authorized" is matched with case; the others
         /// are compared in lower case.
         /// </summary>
@@ -289,7 +291,11 @@ namespace DomainSearch
             domainresult.Domain = domainstr;
             domainresult.SearchFlag = 1;
             domainresult.IsRegister = "是";
-            if (result.Contains("You are not authorized"))
+            if (Encoding.UTF8.GetByteCount(result) <= 100)
+            {
+                domainresult.IsRegister = "异常";
+            }
+            else if (result.Contains("You are not authorized"))
             {
                 domainresult.IsRegister = "未知";
             }

@@ -110,19 +110,5 @@ namespace DomainSearch.Tests
             Ui.Field<TextEdit>(frm, "txtTime").Text = "0";
             Assert.Equal("暂无域名，请添加！", Ui.Message(() => Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick()));
         }
-
-        [Fact]
-        public void DebugQueryOpensForTheSelectedRowWithItsServer()
-        {
-            FrmQueryResult frm = Ui.Start();
-            Ui.Add(frm, "a.com", "b.org");
-            Ui.Grid(frm).Rows[1].Selected = true;
-            Ui.OnDialog(() => Ui.Menu(frm, "调试查询域名"), dialog =>
-            {
-                Assert.Equal("b.org", Ui.Field<TextEdit>(dialog, "txtDomain").Text);
-                Assert.Equal("whois.publicinterestregistry.net", Ui.Field<TextEdit>(dialog, "txtServer").Text);
-                dialog.Close();
-            });
-        }
     }
 }

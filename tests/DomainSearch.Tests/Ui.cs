@@ -57,11 +57,13 @@ namespace DomainSearch.Tests
         }
 
         /// <summary>
-        /// Runs act, and hands the first modal dialog that it opens to handle, which must close it.
+        /// Runs act, and hands the first modal dialog that it opens to handle, which must close it;
+        /// a dialog that handle fails on is closed, and the failure raised once act returns.
         /// </summary>
         public static void OnDialog(Action act, Action<Form> handle)
         {
             bool seen = false;
+            Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -70,13 +72,25 @@ namespace DomainSearch.Tests
                 {
                     timer.Stop();
                     seen = true;
-                    handle(dialog);
+                    try
+                    {
+                        handle(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        dialog.Close();
+                    }
                 }
             };
             timer.Start();
             act();
             timer.Dispose();
             Assert.True(seen, "no dialog was shown");
+            if (failure != null)
+            {
+                throw failure;
+            }
         }
 
         /// <summary>
