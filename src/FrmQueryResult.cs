@@ -1416,14 +1416,31 @@ namespace DomainSearch
             }
         }
 
+        /// <summary>
+        /// Writes the grid as currently bound to tab-separated text, as btnExport_Click does to .xls.
+        /// </summary>
         private void 导出为TxtToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("功能维护中...");
+            try
+            {
+                SaveFileDialog dlg = new SaveFileDialog();
+                dlg.Filter = "文本文件|*.txt";
+                if (dlg.ShowDialog() == DialogResult.OK)
+                {
+                    string savepath = dlg.FileName;
+                    gridControl1.ExportToText(savepath);
+                    MessageBox.Show("导出成功");
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("导出域名搜索结果出现异常："+ex.Message + "\n\n请关掉之前打开着的搜索结果Excel表格。");
+            }
         }
 
         private void 导出为xlsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MessageBox.Show("功能维护中...");
+            btnExport_Click(sender, e);
         }
 
         /// <summary>

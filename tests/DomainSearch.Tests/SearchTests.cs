@@ -73,9 +73,12 @@ namespace DomainSearch.Tests
             return frm;
         }
 
+        /// <summary>
+        /// Clicks 查询, failing on any message it shows, and waits until the workers are done.
+        /// </summary>
         static void Search(FrmQueryResult frm)
         {
-            Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick();
+            Ui.OnDialog(Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick);
             WaitForWorkers(frm);
         }
 
@@ -106,7 +109,7 @@ namespace DomainSearch.Tests
             using (new Whois(Reply))
             {
                 FrmQueryResult frm = Start("1", "0", "1", "a.com", "b.com", "c.com");
-                Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick();
+                Ui.OnDialog(Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick);
                 Ui.WaitFor(() => Ui.Rows(frm)[0].SearchFlag == 1);
                 Ui.Field<SimpleButton>(frm, "btnStop").PerformClick();
                 Assert.True(Ui.Field<SimpleButton>(frm, "btnSearch").Enabled);
@@ -123,7 +126,7 @@ namespace DomainSearch.Tests
             Assert.Equal(new[] { "异常", "异常" }, Ui.Rows(frm).Select(o => o.IsRegister));
             using (new Whois(Reply))
             {
-                Ui.Menu(frm, "重新查询所有异常域名");
+                Ui.OnDialog(() => Ui.Menu(frm, "重新查询所有异常域名"));
                 WaitForWorkers(frm);
                 Assert.Equal(new[] { "是", "否" }, Ui.Rows(frm).Select(o => o.IsRegister));
             }

@@ -26,9 +26,17 @@ namespace DomainSearch.Tests
             return main.Controls.OfType<FrmQueryResult>().Single();
         }
 
+        /// <summary>
+        /// A private field of owner, declared in its class or a base class.
+        /// </summary>
         public static T Field<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         public static GridControl Grid(FrmQueryResult frm)
@@ -57,40 +65,55 @@ namespace DomainSearch.Tests
         }
 
         /// <summary>
-        /// Runs act, and hands the first modal dialog that it opens to handle, which must close it;
-        /// a dialog that handle fails on is closed, and the failure raised once act returns.
+        /// Runs act, and hands the modal dialogs that it opens, in turn, to handles, each of which
+        /// must close its dialog. A dialog that a handle fails on, or that none is left for, is
+        /// closed, and the failure raised once act returns.
         /// </summary>
-        public static void OnDialog(Action act, Action<Form> handle)
+        public static void OnDialog(Action act, params Action<Form>[] handles)
         {
-            bool seen = false;
+            int next = 0;
+            Form last = null;
             Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
-                if (dialog != null)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f != last);
+                if (dialog == null)
                 {
-                    timer.Stop();
-                    seen = true;
-                    try
-                    {
-                        handle(dialog);
-                    }
-                    catch (Exception ex)
-                    {
-                        failure = ex;
-                        dialog.Close();
-                    }
+                    return;
+                }
+                last = dialog;
+                try
+                {
+                    Assert.True(next < handles.Length, "an unexpected dialog was shown");
+                    handles[next++](dialog);
+                }
+                catch (Exception ex)
+                {
+                    failure = failure ?? ex;
+                    dialog.Close();
                 }
             };
             timer.Start();
             act();
             timer.Dispose();
-            Assert.True(seen, "no dialog was shown");
             if (failure != null)
             {
                 throw failure;
             }
+            Assert.True(next == handles.Length, "a dialog was not shown");
+        }
+
+        /// <summary>
+        /// Answers a message box, and hands its text to read.
+        /// </summary>
+        public static Action<Form> Answer(DialogResult answer, Action<string> read)
+        {
+            return box =>
+            {
+                read(Field<string>(box, "msgbox_text"));
+                box.DialogResult = answer;
+            };
         }
 
         /// <summary>
@@ -99,12 +122,22 @@ namespace DomainSearch.Tests
         public static string Message(Action act, DialogResult answer = DialogResult.OK)
         {
             string text = null;
-            OnDialog(act, box =>
-            {
-                text = Field<string>(box, "msgbox_text");
-                box.DialogResult = answer;
-            });
+            OnDialog(act, Answer(answer, t => text = t));
             return text;
+        }
+
+        /// <summary>
+        /// Enters path as the file name in a save dialog, and saves once this handle has returned,
+        /// so that a dialog which saving opens goes to the next handle.
+        /// </summary>
+        public static Action<Form> SaveAs(string path)
+        {
+            return dialog =>
+            {
+                FileDialog save = Field<FileDialog>(dialog, "owner");
+                Field<ComboBox>(save, "fileNameComboBox").Text = path;
+                dialog.BeginInvoke((MethodInvoker)Field<Button>(save, "openSaveButton").PerformClick);
+            };
         }
 
         /// <summary>
