@@ -104,10 +104,7 @@ namespace DomainSearch.Tests
         [Fact]
         public void SearchWithNoPendingRowsAsksForDomains()
         {
-            FrmQueryResult frm = Ui.Start();
-            Ui.Field<TextEdit>(frm, "txtThreadCount").Text = "1";
-            Ui.Field<TextEdit>(frm, "txtRetryCount").Text = "0";
-            Ui.Field<TextEdit>(frm, "txtTime").Text = "0";
+            FrmQueryResult frm = Ui.Start("1", "0", "0");
             Assert.Equal("暂无域名，请添加！", Ui.Message(() => Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick()));
         }
     }

@@ -63,16 +63,6 @@ namespace DomainSearch.Tests
             return name == "short.com" ? "No match\r\n" : "No match for \"" + name.ToUpper() + "\".\r\n" + Tail;
         }
 
-        static FrmQueryResult Start(string threads, string retries, string seconds, params string[] names)
-        {
-            FrmQueryResult frm = Ui.Start();
-            Ui.Add(frm, names);
-            Ui.Field<TextEdit>(frm, "txtThreadCount").Text = threads;
-            Ui.Field<TextEdit>(frm, "txtRetryCount").Text = retries;
-            Ui.Field<TextEdit>(frm, "txtTime").Text = seconds;
-            return frm;
-        }
-
         /// <summary>
         /// Clicks 查询, failing on any message it shows, and waits until the workers are done.
         /// </summary>
@@ -93,7 +83,7 @@ namespace DomainSearch.Tests
         {
             using (new Whois(Reply))
             {
-                FrmQueryResult frm = Start("2", "1", "0", "reg.com", "free.com", "short.com");
+                FrmQueryResult frm = Ui.Start("2", "1", "0", "reg.com", "free.com", "short.com");
                 Search(frm);
                 DomainClass reg = Ui.Rows(frm)[0];
                 Assert.Equal(new[] { "是", "Alice Liu", "Alice Liu", "2001-02-03T04", "2031-02-03T04", "\r\nNS1.REG.COM\r\nNS2.REG.COM", "ok" },
@@ -108,7 +98,7 @@ namespace DomainSearch.Tests
         {
             using (new Whois(Reply))
             {
-                FrmQueryResult frm = Start("1", "0", "1", "a.com", "b.com", "c.com");
+                FrmQueryResult frm = Ui.Start("1", "0", "1", "a.com", "b.com", "c.com");
                 Ui.OnDialog(Ui.Field<SimpleButton>(frm, "btnSearch").PerformClick);
                 Ui.WaitFor(() => Ui.Rows(frm)[0].SearchFlag == 1);
                 Ui.Field<SimpleButton>(frm, "btnStop").PerformClick();
@@ -121,7 +111,7 @@ namespace DomainSearch.Tests
         [Fact]
         public void AbnormalRowsAreQueriedAgainOnceTheServerAnswers()
         {
-            FrmQueryResult frm = Start("1", "0", "0", "reg.com", "free.com");
+            FrmQueryResult frm = Ui.Start("1", "0", "0", "reg.com", "free.com");
             Search(frm);
             Assert.Equal(new[] { "异常", "异常" }, Ui.Rows(frm).Select(o => o.IsRegister));
             using (new Whois(Reply))

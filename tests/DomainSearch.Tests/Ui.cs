@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DomainSearch;
 using Xunit;
@@ -24,6 +25,19 @@ namespace DomainSearch.Tests
             main.Show();
             Application.DoEvents();
             return main.Controls.OfType<FrmQueryResult>().Single();
+        }
+
+        /// <summary>
+        /// Starts the program, adds names, and fills in the thread count, retry count and interval.
+        /// </summary>
+        public static FrmQueryResult Start(string threads, string retries, string seconds, params string[] names)
+        {
+            FrmQueryResult frm = Start();
+            Add(frm, names);
+            Field<TextEdit>(frm, "txtThreadCount").Text = threads;
+            Field<TextEdit>(frm, "txtRetryCount").Text = retries;
+            Field<TextEdit>(frm, "txtTime").Text = seconds;
+            return frm;
         }
 
         /// <summary>
