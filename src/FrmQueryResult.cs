@@ -322,6 +322,11 @@ namespace DomainSearch
                 string[] info = StringSplit(result,"\r\n");
                 foreach (string temp in info)
                 {
+                    // A line without a colon holds no value and is skipped.
+                    if (!temp.Contains(":"))
+                    {
+                        continue;
+                    }
                     // Within a line the first matching test wins. Any line containing "Status" is
                     // taken as the state, even when it also names a registrant or a date.
                     if (temp.Contains("Domain Status") || temp.Contains("Status"))
@@ -397,6 +402,10 @@ namespace DomainSearch
                 string[] info = StringSplit(result,"\n");
                 foreach (string temp in info)
                 {
+                    if (!temp.Contains(":"))
+                    {
+                        continue;
+                    }
                     if (temp.Contains("Domain Status") || temp.Contains("Status"))
                     {
                         domain.State = temp.Split(':')[1].Trim();
@@ -459,6 +468,8 @@ namespace DomainSearch
             while (!result)
             {
                 
+                // Each attempt starts its reply afresh, so a short reply is not kept before the next.
+                casheOut = "";
                 // Each attempt opens a new connection. WHOIS closes the connection after one
                 // reply, so it cannot be reused.
                 TcpClient conn = new TcpClient();
@@ -513,6 +524,7 @@ namespace DomainSearch
                 catch (Exception ex)
                 {
                     result = false;
+                    conn.Close();
                     // On failure the exception message takes the place of the reply text, and that
                     // text is what gets parsed if no later attempt succeeds.
                     casheOut = ex.Message;

@@ -93,6 +93,22 @@ namespace DomainSearch.Tests
             }
         }
 
+        /// <summary>
+        /// retry.com answers short once, then in full; odd.com's reply has a keyword line without a colon.
+        /// </summary>
+        [Fact]
+        public void ARetriedReplyIsParsedAloneAndLinesWithoutAColonAreSkipped()
+        {
+            int tries = 0;
+            using (new Whois(name => name == "retry.com" ? (tries++ == 0 ? "No match\r\n" : Registered) : "Registrant Contact\r\n" + Registered))
+            {
+                FrmQueryResult frm = Ui.Start("1", "1", "0", "retry.com", "odd.com");
+                Search(frm);
+                Assert.Equal(new[] { "是", "是" }, Ui.Rows(frm).Select(o => o.IsRegister));
+                Assert.Equal(new[] { "Alice Liu", "Alice Liu" }, Ui.Rows(frm).Select(o => o.Register));
+            }
+        }
+
         [Fact]
         public void StopEndsTheWorkersAfterTheirCurrentLookup()
         {
