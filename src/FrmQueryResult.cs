@@ -15,7 +15,7 @@ namespace DomainSearch
         /// <summary>
         /// Guards the queue in globaldomains so that two worker threads never take the same domain.
         /// </summary>
-        public static object obj = new object();
+        public static object queueobj = new object();
         /// <summary>
         /// Guards currentthreadcount so that exactly one finishing worker sees it reach zero.
         /// </summary>
@@ -199,7 +199,7 @@ namespace DomainSearch
                 {
                     break;
                 }
-                lock (obj)
+                lock (queueobj)
                 {
                     if (globaldomains.Count == 0)
                         break;
