@@ -509,8 +509,7 @@ namespace DomainSearch
                     // Read returns 0 only when the server closes the stream, which ends the reply.
                     while (bytes > 0)
                     {
-                        Encoding enc = Encoding.UTF8;
-                        casheOut += enc.GetString(RequestBytes, 0, bytes);
+                        casheOut += Encoding.UTF8.GetString(RequestBytes, 0, bytes);
                         bytes = stream.Read(RequestBytes, 0, RequestBytes.Length);
                         length = length + bytes;
                     }
